@@ -1,0 +1,12 @@
+using System.ServiceModel;
+
+namespace torlaNex.Remoting.Contract.v2
+{
+  /// <summary>
+  /// Has no body members; only the wrapper element is sent.
+  /// </summary>
+  [MessageContract(WrapperName = "updateLocalEditions", WrapperNamespace = "torlaNex.ServiceModel.CCRV2", IsWrapped = true)]
+  public class updateLocalEditionsRequest
+  {
+  }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace torlaNex.Remoting.Dto
+{
+	/// <summary>
+	/// Data class holding data for a ASegmentRole in the Scheduler module.
+	/// </summary>
+	[DataContract]
+	[Serializable]
+	public class DtoSegmentRole
+	{
+		/// <summary>
+		/// Role and Segment may arrive null; the segment role mappers dereference both without a
+		/// check.
+		/// </summary>
+		[DataMember]
+		public DtoRole Role { get; set; }
+
+		[DataMember]
+		public DtoSegment Segment { get; set; }
+	}
+}
