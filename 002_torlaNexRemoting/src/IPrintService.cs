@@ -102,9 +102,9 @@ namespace torlaNex.Remoting
         bool DeleteFormatterMapping(int attributeFormatId);
         bool DeleteAllFormatters();
 
-        Extension GetExtension(int id);
-        List<Extension> GetAllExtensions();
-        Extension AddExtension(string type);
+        Print.Extension GetExtension(int id);
+        List<Print.Extension> GetAllExtensions();
+        Print.Extension AddExtension(string type);
         bool DeleteExtension(int id);
         bool DeleteAllExtensions();
 

@@ -1656,7 +1656,7 @@ namespace torlaNex.Remoting.Proxy
         /// functionality in Editions.
         /// </summary>
         /// <param name="id">Identity of the Extension.</param>
-        public Extension GetExtension(int id)
+        public Print.Extension GetExtension(int id)
         {
             try
             {
@@ -1680,7 +1680,7 @@ namespace torlaNex.Remoting.Proxy
         /// <summary>
         /// Gets all Extensions in torlaNex PIM.
         /// </summary>
-        public List<Extension> GetAllExtensions()
+        public List<Print.Extension> GetAllExtensions()
         {
             try
             {
@@ -1704,7 +1704,7 @@ namespace torlaNex.Remoting.Proxy
         /// Adds an Extension to torlaNex PIM.
         /// </summary>
         /// <param name="type">The Extension to be added.</param>
-        public Extension AddExtension(string type)
+        public Print.Extension AddExtension(string type)
         {
             try
             {

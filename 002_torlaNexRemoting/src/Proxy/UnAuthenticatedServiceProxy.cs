@@ -33,6 +33,12 @@ namespace torlaNex.Remoting.Proxy
 			return Channel.GetAuthenticationTicketUsingApiKey_v2(apiKey);
 		}
 
+		[System.Obsolete]
+		public AuthenticationTicket GetAuthenticationTicket(Identity identity) => Channel.GetAuthenticationTicket(identity);
+
+		[System.Obsolete]
+		public AuthenticationTicket GetAuthenticationTicketUsingApiKey(string apiKey) => Channel.GetAuthenticationTicketUsingApiKey(apiKey);
+
 		public void ValidateStackForTicket(AuthenticationTicket ticket)
 		{
 			Channel.ValidateStackForTicket(ticket);

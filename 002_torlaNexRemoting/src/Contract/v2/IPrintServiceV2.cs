@@ -381,12 +381,12 @@ namespace torlaNex.Remoting.Contract.v2
 		[OperationContract]
 		[FaultContract(typeof(DataAccessFault))]
 		[FaultContract(typeof(SecurityFault))]
-		Extension GetExtension(int id);
+		Print.Extension GetExtension(int id);
 
 		[OperationContract]
 		[FaultContract(typeof(DataAccessFault))]
 		[FaultContract(typeof(SecurityFault))]
-		List<Extension> GetAllExtensions();
+		List<Print.Extension> GetAllExtensions();
 
 		/// <summary>
 		/// An extension is created from a type string alone instead of a full entity; the returned
@@ -395,7 +395,7 @@ namespace torlaNex.Remoting.Contract.v2
 		[OperationContract]
 		[FaultContract(typeof(DataAccessFault))]
 		[FaultContract(typeof(SecurityFault))]
-		Extension AddExtension(string type);
+		Print.Extension AddExtension(string type);
 
 		[OperationContract]
 		[FaultContract(typeof(DataAccessFault))]

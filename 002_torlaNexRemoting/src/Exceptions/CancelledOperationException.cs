@@ -1,0 +1,11 @@
+using System;
+
+namespace torlaNex.Remoting.Exceptions
+{
+    public class CancelledOperationException : Exception
+    {
+        public CancelledOperationException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace torlaNex.Remoting.Exceptions
+{
+    public class FieldHasBeenUpdatedException : Exception
+    {
+        public FieldHasBeenUpdatedException(string message) : base(message)
+        {
+        }
+    }
+}

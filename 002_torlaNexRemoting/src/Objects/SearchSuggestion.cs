@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace torlaNex.Remoting.Objects
+{
+	[DataContract]
+	public class SearchSuggestion
+	{
+	}
+}
