@@ -42,12 +42,12 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export
                     var dto = CreateProductDeletionDto(product);
                     // Deletion notices carry only the record id, which may be null when the field
                     // is absent.
-                    doc = CreateStagingDocument(context, "pd_" + dto.RecordId, _serializer.Serialize(dto), type: StagingType.ProductDeletion);
+                    doc = CreateStagingDocument(context, "pd_" + dto.RecordId, _serializer.Serialize(dto), StagingType.ProductDeletion);
                 }
                 else
                 {
                     var dto = CreateProductDto(product, context.StoreId);
-                    doc = CreateStagingDocument(context, "p_" + dto.RecordId, _serializer.Serialize(dto), type: StagingType.Product);
+                    doc = CreateStagingDocument(context, "p_" + dto.RecordId, _serializer.Serialize(dto), StagingType.Product);
                 }
 
                 // Each product is saved on its own, so a failure part way leaves earlier products
