@@ -78,8 +78,8 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
             int channelId,
             bool deletedInChannel,
             bool shouldBePersisted,
-            IDictionary<string, IList<int>> deletedLinks,
-            bool isTriggeredFromLinkEvent)
+            IDictionary<string, IList<int>> deletedLinks = null,
+            bool isTriggeredFromLinkEvent = false)
         {
             var entityId = channelEntityDataState?.Entity.EntityId
                            ?? channelEntityLinkStates.First().Value.EntityId;

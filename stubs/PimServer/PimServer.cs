@@ -5,6 +5,7 @@ namespace PimServer
     using System.Collections.Concurrent;
     using System.IO;
     using System.Linq;
+    using System.Text;
     using System.ServiceModel.Channels;
     using System.Threading.Tasks;
     using System.Xml.Linq;
@@ -12,9 +13,11 @@ namespace PimServer
     using Microsoft.AspNetCore.Hosting;
     using Microsoft.AspNetCore.Http;
     using Microsoft.Extensions.DependencyInjection;
+    using Microsoft.Extensions.Hosting;
     using Microsoft.Extensions.Logging;
     using SoapCore;
     using torlaNex.Remoting;
+    using torlaNex.Remoting.Extension.Interface;
 
     public class PimServer : IDisposable
     {
@@ -39,6 +42,7 @@ namespace PimServer
             this.app = builder.Build();
             this.HttpContext = this.app.Services.GetRequiredService<IHttpContextAccessor>();
             this.app.Use(this.ReadTicket);
+            this.app.MapPost("/inbound/{extensionId}", this.Inbound);
             var soap = (IApplicationBuilder)this.app;
             var encoder = new SoapEncoderOptions { MessageVersion = MessageVersion.Soap12WSAddressing10 };
             soap.UseSoapEndpoint<torlaNex.Remoting.Contract.v2.IUnAuthenticatedServiceV2>("/UnAuthenticatedServiceV2/", encoder, SoapSerializer.DataContractSerializer);
@@ -59,19 +63,47 @@ namespace PimServer
 
         public IHttpContextAccessor HttpContext { get; }
 
+        public ExtensionHost Extensions { get; private set; }
+
+        /// <summary>
+        /// Starts the server, then loads the model's extensions, whose managers sign in to it.
+        /// </summary>
         public static PimServer Start(string url, string modelPath)
         {
             var server = new PimServer(url, PimModel.Load(modelPath));
             server.app.StartAsync().GetAwaiter().GetResult();
+            server.Extensions = new ExtensionHost(server.Model, url);
             return server;
         }
 
         /// <summary>
         /// Called when fields of an entity were saved over SOAP.
         /// </summary>
-        public virtual void EntityUpdated(int entityId, string fieldTypeIds)
+        public void EntityUpdated(int entityId, string fieldTypeIds) => this.Extensions?.EntityUpdated(entityId, fieldTypeIds);
+
+        /// <summary>
+        /// The inbound data endpoint: Basic auth "apikey:&lt;key&gt;" of a user; the body goes to the
+        /// extension's Add, and its answer is the response.
+        /// </summary>
+        private async Task<IResult> Inbound(HttpContext context, string extensionId)
         {
+            var authorization = context.Request.Headers.Authorization.ToString();
+            var credentials = authorization.StartsWith("Basic ") ? Encoding.ASCII.GetString(Convert.FromBase64String(authorization.Substring(6))) : string.Empty;
+            if (!credentials.StartsWith("apikey:") || !this.Model.Users.Any(u => u.ApiKey != null && "apikey:" + u.ApiKey == credentials))
+            {
+                return Results.Unauthorized();
+            }
+
+            if (!this.Extensions.Extensions.TryGetValue(extensionId, out var extension) || !(extension is IInboundDataExtension inbound))
+            {
+                return Results.NotFound();
+            }
+
+            var body = await new StreamReader(context.Request.Body).ReadToEndAsync();
+            return Results.Text(await Task.Run(() => inbound.Add(body)), "application/json");
         }
+
+        public void WaitForShutdown() => this.app.WaitForShutdown();
 
         public void Dispose()
         {
