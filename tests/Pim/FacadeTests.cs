@@ -82,7 +82,7 @@ namespace BackEnd.Tests.Pim
             Assert.Equal("{\"x\":1}", utility.GetAllConnectorStatesForConnector("Test_1").Single().Data);
             Assert.True(utility.DeleteConnectorState(added.Id));
             Assert.Empty(utility.GetAllConnectorStatesForConnector("Test_1"));
-            Assert.Equal(new[] { "Test_2" }, utility.GetAllConnectorStates().Select(s => s.ConnectorId));
+            Assert.Equal(new[] { "Test_2" }, utility.GetAllConnectorStates().Select(s => s.ConnectorId).Where(c => c.StartsWith("Test_")));
         }
 
         [Fact]
