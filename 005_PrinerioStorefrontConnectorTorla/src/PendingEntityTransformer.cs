@@ -353,8 +353,8 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
             var dataTransferEntity = ToDataTransferEntity(stateEntity);
             var links = _channelService.GetOutboundLinksForEntity(channelId, entity.Id);
 
-            // Children is reassigned on each pass, so with several item types only the last one's
-            // links survive, though items of every type are marked processed.
+            // Children collects the links of every item type in turn.
+            dataTransferEntity.Children = new List<DataTransferLink>();
             foreach (var childEntityTypeId in _itemEntityTypeIds)
             {
                 var childProducts = links.Where(o => o.LinkType.TargetEntityTypeId == childEntityTypeId).ToList();
@@ -364,7 +364,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
                     // product again while the set is kept.
                     _processed.Add(productEntityId); //To prevent further processing of child products.
                 }
-                dataTransferEntity.Children = ToDataTransferLinks(childProducts, true);
+                dataTransferEntity.Children.AddRange(ToDataTransferLinks(childProducts, true));
             }
             dataTransferEntity.Links = 
                 GetDataTransferLinksByType(links.Where(o => !_itemEntityTypeIds.Contains(o.LinkType.TargetEntityTypeId)).ToList(), true);

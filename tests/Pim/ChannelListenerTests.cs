@@ -1,5 +1,6 @@
 using System.Linq;
 using Newtonsoft.Json.Linq;
+using Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions;
 using Xunit;
 
 namespace BackEnd.Tests.Pim
@@ -30,6 +31,16 @@ namespace BackEnd.Tests.Pim
             Assert.Equal(pim.Url + "picture/5001", (string)rows["500_100"]["Fields"]["Url"]);
             Assert.Equal(new[] { 201 }, Ids(rows["noresourcefor_201"]["Links"]["EmptyLinkType"]));
             Assert.Equal(900, (int)rows["300"]["Links"]["ProductKitProduct"][0]["LinkEntity"]["EntityId"]);
+        }
+
+        [Fact]
+        public void A_product_gets_the_children_of_every_configured_item_type()
+        {
+            using var pim = new PimFixture();
+            ((ChannelListener)pim.Server.Extensions.Extensions["ChannelListener"]).Context.Settings["ItemEntityTypeIds"] = "Item,Resource";
+            pim.Command("publish 1");
+
+            Assert.Equal(new[] { 200, 201, 500 }, Ids(pim.Queued()["100"]["Children"]));
         }
 
         [Fact]
