@@ -6,7 +6,6 @@ namespace PimServer
     using System.Linq;
     using System.Reflection;
     using System.ServiceModel;
-    using Microsoft.AspNetCore.Http;
     using torlaNex.Remoting.Contract.v2;
     using torlaNex.Remoting.Dto;
     using torlaNex.Remoting.Faults;

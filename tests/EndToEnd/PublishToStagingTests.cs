@@ -24,7 +24,7 @@ namespace BackEnd.Tests.EndToEnd
             Assert.Equal(
                 new[] { "categories", "m_100", "m_101", "m_200", "m_201", "m_210", "p_100", "p_101", "pk_300", "store" },
                 Directory.GetFiles(folder).Select(Path.GetFileNameWithoutExtension).OrderBy(k => k, StringComparer.Ordinal));
-            JToken Data(string key) => JToken.Parse((string)JObject.Parse(File.ReadAllText(Path.Combine(folder, key + ".json")))["Data"]);
+            JToken Data(string key) => StorefrontSetup.Data(folder, key);
             Assert.Equal("Sample Store", (string)Data("store")["Name"]);
             Assert.Equal(new[] { "10", "11", "12" }, Data("categories")["Categories"].Select(c => (string)c["RecordId"]));
             Assert.Equal(new[] { "200", "201" }, Data("p_100")["Variations"].Select(v => (string)v["RecordId"]));

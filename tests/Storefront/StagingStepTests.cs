@@ -91,14 +91,6 @@ namespace BackEnd.Tests.Storefront
             return new List<DataTransferEntity> { channel, product, deleted, kit, image, manual };
         }
 
-        private static JObject Staged(string folder, string key)
-        {
-            var document = JObject.Parse(File.ReadAllText(Path.Combine(folder, key + ".json")));
-            return document;
-        }
-
-        private static JToken Data(string folder, string key) => JToken.Parse((string)Staged(folder, key)["Data"]);
-
         [Fact]
         public void Runner_stages_store_tree_products_deletions_kits_and_media()
         {
@@ -111,16 +103,16 @@ namespace BackEnd.Tests.Storefront
             Assert.Equal(
                 new[] { "categories", "m_10", "m_100", "m_101", "m_200", "p_100", "pd_102", "pk_300", "store" },
                 Directory.GetFiles(folder).Select(Path.GetFileNameWithoutExtension).OrderBy(k => k, StringComparer.Ordinal));
-            Assert.Equal("Store", (string)Staged(folder, "store")["Type"]);
-            Assert.Equal("g1", (string)Staged(folder, "store")["Group"]);
-            Assert.Equal(3, (int)Staged(folder, "store")["Set"]);
-            Assert.Equal("Sample Store", (string)Data(folder, "store")["Name"]);
+            Assert.Equal("Store", (string)StorefrontSetup.Staged(folder, "store")["Type"]);
+            Assert.Equal("g1", (string)StorefrontSetup.Staged(folder, "store")["Group"]);
+            Assert.Equal(3, (int)StorefrontSetup.Staged(folder, "store")["Set"]);
+            Assert.Equal("Sample Store", (string)StorefrontSetup.Data(folder, "store")["Name"]);
 
-            var categories = Data(folder, "categories")["Categories"];
+            var categories = StorefrontSetup.Data(folder, "categories")["Categories"];
             Assert.Equal(new[] { "10", "11" }, categories.Select(c => (string)c["RecordId"]));
             Assert.Equal(new string[] { null, "10" }, categories.Select(c => (string)c["ParentCategory"]));
 
-            var product = Data(folder, "p_100");
+            var product = StorefrontSetup.Data(folder, "p_100");
             Assert.Equal("11", (string)product["CategoryId"]);
             Assert.Equal(new[] { "200", "201" }, product["Variations"].Select(v => (string)v["RecordId"]));
             Assert.Equal("101", (string)product["Relations"].Single()["RelatedProductRecordId"]);
@@ -136,19 +128,19 @@ namespace BackEnd.Tests.Storefront
             Assert.Equal(PropertyType.Boolean, itemTypes["ItemActive"]);
             Assert.Equal(PropertyType.Other, itemTypes["ItemNote"]);
             Assert.Equal(PropertyType.String, product["Properties"].Select(p => (PropertyType)(int)p["PropertyType"]).Last());
-            Assert.Equal("102", (string)Data(folder, "pd_102")["RecordId"]);
+            Assert.Equal("102", (string)StorefrontSetup.Data(folder, "pd_102")["RecordId"]);
 
-            var kit = Data(folder, "pk_300");
+            var kit = StorefrontSetup.Data(folder, "pk_300");
             Assert.Equal(new[] { "1", "2" }, kit["ProductKitGroups"].Select(g => (string)g["GroupName"]));
             Assert.Equal(new[] { "200", "201" }, kit["ProductKitGroups"][1]["RecordIds"].Select(r => (string)r));
             Assert.Equal(new long[] { 200, 201 }, kit["ProductKitToVariationMap"]["2"].Select(r => (long)r));
 
-            var productMedia = Data(folder, "m_100")["Media"];
+            var productMedia = StorefrontSetup.Data(folder, "m_100")["Media"];
             Assert.Equal(new[] { "http://media/500/Preview#chair.jpg", "http://media/501#manual.pdf" }, productMedia.Select(m => (string)m["Url"]));
             Assert.Equal("Image", (string)productMedia[0]["AssetType"]);
-            Assert.Equal("ChannelNodeMedia", (string)Staged(folder, "m_10")["Type"]);
-            Assert.Equal("DeleteProductMedia", (string)Staged(folder, "m_101")["Type"]);
-            Assert.Equal("101", (string)Data(folder, "m_101")["ParentRecordId"]);
+            Assert.Equal("ChannelNodeMedia", (string)StorefrontSetup.Staged(folder, "m_10")["Type"]);
+            Assert.Equal("DeleteProductMedia", (string)StorefrontSetup.Staged(folder, "m_101")["Type"]);
+            Assert.Equal("101", (string)StorefrontSetup.Data(folder, "m_101")["ParentRecordId"]);
         }
 
         [Fact]

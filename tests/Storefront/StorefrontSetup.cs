@@ -1,4 +1,5 @@
 using System.IO;
+using Newtonsoft.Json.Linq;
 
 namespace BackEnd.Tests.Storefront
 {
@@ -27,5 +28,12 @@ namespace BackEnd.Tests.Storefront
 
         public static string StagingFolder(string configPath, string storeId) =>
             Path.Combine(Path.GetDirectoryName(configPath), "staging", storeId);
+
+        /// <summary>
+        /// A staged document as the repository wrote it, and the JSON data it holds.
+        /// </summary>
+        public static JObject Staged(string folder, string key) => JObject.Parse(File.ReadAllText(Path.Combine(folder, key + ".json")));
+
+        public static JToken Data(string folder, string key) => JToken.Parse((string)Staged(folder, key)["Data"]);
     }
 }
