@@ -43,7 +43,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export
                 var productKitDto = CreateProductKitDto(productKit, _languages, context.StoreId);
                 // The "pk_" prefix keeps kit document ids apart from product ("p_") and deletion
                 // ("pd_") ids that may share a record id.
-                var stagingDoc = new StagingDocument("pk_" + productKitDto.RecordId, _serializer.Serialize(productKitDto), StagingType.ProductKit, context.StoreId, context.Group, 1);
+                var stagingDoc = CreateStagingDocument(context, "pk_" + productKitDto.RecordId, _serializer.Serialize(productKitDto), StagingType.ProductKit);
                 _store.Save(stagingDoc);
             }
         }

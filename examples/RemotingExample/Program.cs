@@ -10,13 +10,13 @@ namespace RemotingExample
     {
         /// <summary>
         /// Usage: RemotingExample &lt;url&gt; &lt;user&gt; &lt;password&gt; [environment]
-        ///    or: RemotingExample &lt;url&gt; --apikey &lt;key&gt;
+        ///    or: RemotingExample &lt;url&gt; --apikey &lt;key&gt; &lt;user&gt;
         /// </summary>
         public static int Main(string[] args)
         {
-            if (args.Length < 3)
+            if (args.Length < (args.Length > 1 && args[1] == "--apikey" ? 4 : 3))
             {
-                Console.Error.WriteLine("usage: RemotingExample <url> <user> <password> [environment] | <url> --apikey <key>");
+                Console.Error.WriteLine("usage: RemotingExample <url> <user> <password> [environment] | <url> --apikey <key> <user>");
                 return 2;
             }
 
@@ -26,7 +26,7 @@ namespace RemotingExample
                 : RemoteManager.CreateInstance(url, args[1], args[2], args.Length > 3 ? args[3] : null);
 
             Console.WriteLine("Server status: " + manager.ServerStatus(url));
-            var user = manager.UserService.GetUserByUsername(args[1] == "--apikey" ? "admin" : args[1]);
+            var user = manager.UserService.GetUserByUsername(args[1] == "--apikey" ? args[3] : args[1]);
             Console.WriteLine($"User: {user.Username} <{user.Email}>");
             Console.WriteLine("Environments: " + string.Join(", ", manager.GetEnvironmentsForEmail(url, user.Email).Keys));
             Console.WriteLine("Entity types: " + string.Join(", ", manager.ModelService.GetAllEntityTypes().Select(t => t.Id)));

@@ -130,6 +130,7 @@ namespace BackEnd.Tests.Storefront
             Assert.Equal(PropertyType.String, product["Properties"].Select(p => (PropertyType)(int)p["PropertyType"]).Last());
             Assert.Equal("102", (string)StorefrontSetup.Data(folder, "pd_102")["RecordId"]);
 
+            Assert.Equal(3, (int)StorefrontSetup.Staged(folder, "pk_300")["Set"]);
             var kit = StorefrontSetup.Data(folder, "pk_300");
             Assert.Equal(new[] { "1", "2" }, kit["ProductKitGroups"].Select(g => (string)g["GroupName"]));
             Assert.Equal(new[] { "200", "201" }, kit["ProductKitGroups"][1]["RecordIds"].Select(r => (string)r));

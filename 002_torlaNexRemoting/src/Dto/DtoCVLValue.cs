@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 
 namespace torlaNex.Remoting.Dto
 {
+	[Serializable]
 	[DataContract]
 	[KnownType(typeof(DtoLocaleString))]
 	public class DtoCVLValue

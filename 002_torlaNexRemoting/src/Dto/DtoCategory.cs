@@ -1,7 +1,9 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace torlaNex.Remoting.Dto
 {
+	[Serializable]
 	[DataContract]
 	public class DtoCategory
 	{

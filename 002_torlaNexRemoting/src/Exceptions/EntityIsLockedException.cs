@@ -6,12 +6,6 @@ namespace torlaNex.Remoting.Exceptions
     {
         public EntityIsLockedException(string username) : base("Entity is locked by " + username)
         {
-            this.Username = username;
         }
-
-        /// <summary>
-        /// Gets the name of the user who holds the lock.
-        /// </summary>
-        public string Username { get; }
     }
 }

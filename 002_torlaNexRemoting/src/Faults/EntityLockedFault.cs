@@ -6,9 +6,6 @@ namespace torlaNex.Remoting.Faults
     public class EntityLockedFault
     {
         [DataMember]
-        public string Message { get; set; }
-
-        [DataMember]
         public string Username { get; set; }
     }
 }

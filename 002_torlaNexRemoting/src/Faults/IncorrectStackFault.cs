@@ -6,9 +6,6 @@ namespace torlaNex.Remoting.Faults
     public class IncorrectStackFault
     {
         [DataMember]
-        public string Message { get; set; }
-
-        [DataMember]
         public string CorrectHostName { get; set; }
     }
 }

@@ -2,8 +2,11 @@ using System.Runtime.Serialization;
 
 namespace torlaNex.Remoting.Print
 {
-	[DataContract(Namespace = "torlaNex.ServiceModel.CCR")]
-	public class AttributeSet
-	{
-	}
+    /// <summary>
+    /// Attribute set that print attributes are read through; its members are not used here.
+    /// </summary>
+    [DataContract(Namespace = "torlaNex.ServiceModel.CCR")]
+    public class AttributeSet
+    {
+    }
 }

@@ -2,8 +2,11 @@ using System.Runtime.Serialization;
 
 namespace torlaNex.Remoting.Print
 {
-	[DataContract(Namespace = "torlaNex.ServiceModel.CCR")]
-	public class Delimiter
-	{
-	}
+    /// <summary>
+    /// Delimiter of an attribute mapping; its members are not used here.
+    /// </summary>
+    [DataContract(Namespace = "torlaNex.ServiceModel.CCR")]
+    public class Delimiter
+    {
+    }
 }

@@ -2,8 +2,11 @@ using System.Runtime.Serialization;
 
 namespace torlaNex.Remoting.Print
 {
-	[DataContract(Namespace = "torlaNex.ServiceModel.CCR")]
-	public class FieldValueMapping
-	{
-	}
+    /// <summary>
+    /// Field value mapping of an attribute set implementation; its members are not used here.
+    /// </summary>
+    [DataContract(Namespace = "torlaNex.ServiceModel.CCR")]
+    public class FieldValueMapping
+    {
+    }
 }

@@ -34,10 +34,16 @@ namespace torlaNex.Remoting.Proxy
 		}
 
 		[System.Obsolete]
-		public AuthenticationTicket GetAuthenticationTicket(Identity identity) => Channel.GetAuthenticationTicket(identity);
+		public AuthenticationTicket GetAuthenticationTicket(Identity identity)
+		{
+			return Channel.GetAuthenticationTicket(identity);
+		}
 
 		[System.Obsolete]
-		public AuthenticationTicket GetAuthenticationTicketUsingApiKey(string apiKey) => Channel.GetAuthenticationTicketUsingApiKey(apiKey);
+		public AuthenticationTicket GetAuthenticationTicketUsingApiKey(string apiKey)
+		{
+			return Channel.GetAuthenticationTicketUsingApiKey(apiKey);
+		}
 
 		public void ValidateStackForTicket(AuthenticationTicket ticket)
 		{

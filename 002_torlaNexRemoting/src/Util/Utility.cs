@@ -14,11 +14,12 @@ namespace torlaNex.Remoting.Util
     {
         /// <summary>
         /// Tells whether data holds a value of the CLR type that the data type stands for. Null
-        /// matches every type, and an expression matches when expressions are supported.
+        /// matches every type, and an expression matches when expressions are supported, except
+        /// for LocaleString, whose callers cast the data to LocaleString.
         /// </summary>
         public static bool ValueMatchesDataType(string dataType, object data, bool expressionSupport)
         {
-            if (data == null || StringIsTorlanexExpression(expressionSupport, data as string))
+            if (data == null || (dataType != DataType.LocaleString && StringIsTorlanexExpression(expressionSupport, data as string)))
             {
                 return true;
             }
