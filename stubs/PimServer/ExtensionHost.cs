@@ -121,9 +121,11 @@ namespace PimServer
                     this.ForChannels(Number(1), (l, c) => l.ChannelEntityFieldSetUpdated(c, Number(1), words[2]));
                     break;
                 case "specadded":
+                    this.SetSpecificationField(Number(1), words[2], string.Join(" ", words.Skip(3)));
                     this.ForChannels(Number(1), (l, c) => l.ChannelEntitySpecificationFieldAdded(c, Number(1), words[2]));
                     break;
                 case "specupdated":
+                    this.SetSpecificationField(Number(1), words[2], string.Join(" ", words.Skip(3)));
                     this.ForChannels(Number(1), (l, c) => l.ChannelEntitySpecificationFieldUpdated(c, Number(1), words[2]));
                     break;
                 case "delete":
@@ -155,7 +157,14 @@ namespace PimServer
                     lock (this.model)
                     {
                         var value = this.model.Cvls.First(c => c.Id == words[1]).Values.First(v => v.Key == words[2]);
-                        ((JObject)value.Value)[words[3]] = string.Join(" ", words.Skip(4));
+                        if (value.Value is JObject languages)
+                        {
+                            languages[words[3]] = string.Join(" ", words.Skip(4));
+                        }
+                        else
+                        {
+                            value.Value = string.Join(" ", words.Skip(3));
+                        }
                     }
 
                     this.Raise<ICVLListener>(l => l.CVLValueUpdated(words[1], words[2]));
@@ -165,9 +174,9 @@ namespace PimServer
                     break;
                 default:
                     return "commands: publish|unpublish|synchronize <channel>, copyassortment <channel> <assortment> <target> <type>, " +
-                           "set <entity> <field> <value>, fieldset|specadded|specupdated <entity> <name>, delete <entity>, " +
+                           "set <entity> <field> <value>, fieldset <entity> <name>, specadded|specupdated <entity> <field> <value>, delete <entity>, " +
                            "link <link type> <source> <target> [link entity], updatelink <link> <index>, unlink <link>, " +
-                           "cvl <cvl> <key> <language> <text>, test <extension>";
+                           "cvl <cvl> <key> [language] <text>, test <extension>";
             }
 
             this.WaitIdle();
@@ -179,6 +188,14 @@ namespace PimServer
             lock (this.model)
             {
                 return this.model.Channels.Where(c => this.model.InChannel(c, entityId)).ToList();
+            }
+        }
+
+        private void SetSpecificationField(int entityId, string fieldTypeId, string value)
+        {
+            lock (this.model)
+            {
+                this.model.Entity(entityId).SpecificationFields[fieldTypeId] = value;
             }
         }
 

@@ -22,6 +22,11 @@ namespace PimServer
         /// LocaleString is written as a map of language to text.
         /// </summary>
         public Dictionary<string, JToken> Fields { get; set; } = new Dictionary<string, JToken>();
+
+        /// <summary>
+        /// Specification values by specification field type id, written as Fields are.
+        /// </summary>
+        public Dictionary<string, JToken> SpecificationFields { get; set; } = new Dictionary<string, JToken>();
     }
 
     public class ModelLink
@@ -103,6 +108,11 @@ namespace PimServer
 
         public List<DtoLinkType> LinkTypes { get; set; } = new List<DtoLinkType>();
 
+        /// <summary>
+        /// The field types of specification entities; EntityId names the specification.
+        /// </summary>
+        public List<DtoSpecificationFieldType> SpecificationFieldTypes { get; set; } = new List<DtoSpecificationFieldType>();
+
         public List<ModelCvl> Cvls { get; set; } = new List<ModelCvl>();
 
         public List<ModelEntity> Entities { get; set; } = new List<ModelEntity>();
@@ -132,14 +142,12 @@ namespace PimServer
                 entityType.LinkTypes = model.LinkTypes.Where(l => l.SourceEntityTypeId == entityType.Id || l.TargetEntityTypeId == entityType.Id).ToList();
             }
 
-            foreach (var entity in model.Entities)
+            // Only a LocaleString is written as a map.
+            foreach (var values in model.Entities.SelectMany(e => new[] { e.Fields, e.SpecificationFields }))
             {
-                foreach (var fieldType in model.EntityType(entity.EntityTypeId).FieldTypes.Where(f => f.DataType == DataType.LocaleString))
+                foreach (var id in values.Keys.Where(k => values[k] is JObject).ToList())
                 {
-                    if (entity.Fields.TryGetValue(fieldType.Id, out var value) && value is JObject)
-                    {
-                        entity.Fields[fieldType.Id] = new JObject { ["stringMap"] = value }.ToString(Formatting.None);
-                    }
+                    values[id] = new JObject { ["stringMap"] = values[id] }.ToString(Formatting.None);
                 }
             }
 
@@ -159,6 +167,33 @@ namespace PimServer
         {
             entity.Fields.TryGetValue(fieldType.Id, out var value);
             return new DtoField { EntityId = entity.Id, FieldTypeId = fieldType.Id, DataType = fieldType.DataType, Data = Text(value), LastModified = Stamp };
+        }
+
+        /// <summary>
+        /// The field types of the specifications that an entity links to.
+        /// </summary>
+        public List<DtoSpecificationFieldType> SpecificationFieldTypesFor(int entityId)
+        {
+            var specifications = this.Links.Where(l => l.SourceId == entityId && this.Entity(l.TargetId)?.EntityTypeId == "Specification").Select(l => l.TargetId).ToList();
+            return this.SpecificationFieldTypes.Where(f => specifications.Contains(f.EntityId)).ToList();
+        }
+
+        /// <summary>
+        /// The specification values that an entity holds for the field types of its specifications.
+        /// </summary>
+        public List<DtoSpecificationField> SpecificationFieldsFor(int entityId)
+        {
+            var entity = this.Entity(entityId);
+            return this.SpecificationFieldTypesFor(entityId).Where(f => entity.SpecificationFields.ContainsKey(f.Id)).Select(f => new DtoSpecificationField
+            {
+                EntityId = entityId,
+                SpecificationFieldTypeId = f.Id,
+                SpecificationEntityId = f.EntityId,
+                Data = Text(entity.SpecificationFields[f.Id]),
+                LastModified = Stamp,
+                Mandatory = f.Mandatory,
+                Index = f.Index,
+            }).ToList();
         }
 
         public DtoEntity ToDto(ModelEntity entity, LoadLevel level)
@@ -213,7 +248,7 @@ namespace PimServer
 
         /// <summary>
         /// The channel's structure: every entity reached from the channel entity over outbound
-        /// links, with its path of entity ids, e.g. "1/10/100".
+        /// links, with its path of entity ids, e.g. "1/10/100". Specifications stand outside it.
         /// </summary>
         public List<StructureEntity> Structure(int channelId)
         {
@@ -228,7 +263,7 @@ namespace PimServer
                 result.Add(new StructureEntity { ChannelId = channelId, EntityId = entityId, Path = path });
                 foreach (var link in this.Links.Where(l => l.SourceId == entityId).OrderBy(l => l.Index))
                 {
-                    if (!path.Split('/').Contains(link.TargetId.ToString()))
+                    if (!path.Split('/').Contains(link.TargetId.ToString()) && this.Entity(link.TargetId).EntityTypeId != "Specification")
                     {
                         Walk(link.TargetId, path + "/" + link.TargetId);
                     }

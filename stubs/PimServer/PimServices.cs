@@ -126,8 +126,8 @@ namespace PimServer
                     server.EntityUpdated(entity.Id, string.Join(",", fields.Select(f => f.FieldTypeId)));
                     return model.ToDto(entity, LoadLevel.DataOnly);
                 },
-                ["GetSpecificationFieldsForEntity"] = a => new List<DtoSpecificationField>(),
-                ["GetSpecificationFieldTypesForEntity"] = a => new List<DtoSpecificationFieldType>(),
+                ["GetSpecificationFieldsForEntity"] = a => model.SpecificationFieldsFor((int)a[0]),
+                ["GetSpecificationFieldTypesForEntity"] = a => model.SpecificationFieldTypesFor((int)a[0]),
             });
         }
 

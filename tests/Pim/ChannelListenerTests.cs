@@ -63,6 +63,14 @@ namespace BackEnd.Tests.Pim
             pim.Command("set 12 ChannelNodeName {\"stringMap\":{\"en\":\"Desks\"}}");
             Assert.Equal(new[] { "1", "100", "101", "300", "500_100", "501_10", "501_101", "502_200" }, pim.Queued().Keys.OrderBy(k => k, System.StringComparer.Ordinal));
             Assert.Equal("Desks", (string)pim.Queued()["1"]["Children"][0]["Entity"]["Children"][1]["Entity"]["DisplayName"]);
+            pim.Inbound("peek=false&storeid=store1");
+
+            pim.Command("specupdated 100 SpecCertificates FSC;CE;ISO");
+            var specifications = pim.Queued()["100"]["SpecificationFields"];
+            Assert.Equal(new[] { "SpecCertificates", "SpecMaterial" }, specifications.Select(s => (string)s["Id"]));
+            Assert.Equal(new[] { "FSC", "CE", "ISO" }, specifications[0]["Value"].Select(v => (string)v));
+            Assert.Equal("Ek", (string)specifications[1]["Value"]["sv"]);
+            Assert.Equal(600, (int)specifications[1]["SpecificationEntityId"]);
         }
 
         [Fact]
@@ -133,6 +141,10 @@ namespace BackEnd.Tests.Pim
             Assert.Equal("Ekträ", (string)rows["101"]["Fields"]["ProductColor"]["CVL"]["oak"]["sv"]);
             Assert.Equal("Red", (string)rows["101"]["Fields"]["ProductColor"]["CVL"]["red"]["en"]);
             Assert.Equal("Ekträ", (string)rows["100"]["Children"][1]["Entity"]["Fields"]["ItemColor"]["CVL"]["oak"]["sv"]);
+            pim.Inbound("peek=false&storeid=store1");
+
+            pim.Command("cvl Finish matte Satin");
+            Assert.Equal("Satin", (string)pim.Queued()["101"]["Fields"]["ProductFinish"]["CVL"]["matte"]);
         }
     }
 }

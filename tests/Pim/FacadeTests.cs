@@ -64,7 +64,7 @@ namespace BackEnd.Tests.Pim
         {
             var model = this.manager.ModelService;
             Assert.Equal("ProductKitLine", model.GetLinkType("ProductKitItem").LinkEntityTypeId);
-            Assert.Equal(11, model.GetAllLinkTypes().Count);
+            Assert.Equal(12, model.GetAllLinkTypes().Count);
             Assert.Equal("true", model.GetAllFieldTypes().Single(f => f.Id == "ProductInternalNote").Settings["IgnoreFieldInExport"]);
             var oak = model.GetCVLValuesForCVL("Color").Single(v => v.Key == "oak");
             Assert.Equal("Ek", ((LocaleString)oak.Value)[new CultureInfo("sv")]);

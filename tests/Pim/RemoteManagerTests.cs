@@ -28,7 +28,7 @@ namespace BackEnd.Tests.Pim
                 Assert.Equal("Product", manager.DataService.GetEntity(100, LoadLevel.Shallow).EntityType.Id);
             }
 
-            Assert.StartsWith("PIM stand-in running: 18 entities", byKey.ServerStatus(this.pim.Url));
+            Assert.StartsWith("PIM stand-in running: 19 entities", byKey.ServerStatus(this.pim.Url));
         }
 
         [Fact]
