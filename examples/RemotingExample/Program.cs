@@ -14,19 +14,20 @@ namespace RemotingExample
         /// </summary>
         public static int Main(string[] args)
         {
-            if (args.Length < (args.Length > 1 && args[1] == "--apikey" ? 4 : 3))
+            var byKey = args.Length > 1 && args[1] == "--apikey";
+            if (args.Length < (byKey ? 4 : 3))
             {
                 Console.Error.WriteLine("usage: RemotingExample <url> <user> <password> [environment] | <url> --apikey <key> <user>");
                 return 2;
             }
 
             var url = args[0];
-            var manager = args[1] == "--apikey"
+            var manager = byKey
                 ? RemoteManager.CreateInstance(url, args[2])
                 : RemoteManager.CreateInstance(url, args[1], args[2], args.Length > 3 ? args[3] : null);
 
             Console.WriteLine("Server status: " + manager.ServerStatus(url));
-            var user = manager.UserService.GetUserByUsername(args[1] == "--apikey" ? args[3] : args[1]);
+            var user = manager.UserService.GetUserByUsername(byKey ? args[3] : args[1]);
             Console.WriteLine($"User: {user.Username} <{user.Email}>");
             Console.WriteLine("Environments: " + string.Join(", ", manager.GetEnvironmentsForEmail(url, user.Email).Keys));
             Console.WriteLine("Entity types: " + string.Join(", ", manager.ModelService.GetAllEntityTypes().Select(t => t.Id)));

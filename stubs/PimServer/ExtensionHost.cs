@@ -80,10 +80,7 @@ namespace PimServer
         /// </summary>
         public void EntityUpdated(int entityId, string fieldTypeIds)
         {
-            foreach (var channel in this.ChannelsOf(entityId))
-            {
-                this.Raise<IChannelListener>(l => l.ChannelEntityUpdated(channel, entityId, fieldTypeIds));
-            }
+            this.ForChannels(entityId, (l, c) => l.ChannelEntityUpdated(c, entityId, fieldTypeIds));
         }
 
         /// <summary>
@@ -95,6 +92,7 @@ namespace PimServer
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             var result = "ok";
             int Number(int index) => int.Parse(words[index]);
+            string Text(int from) => string.Join(" ", words.Skip(from));
             switch (words.FirstOrDefault())
             {
                 case "publish":
@@ -112,7 +110,7 @@ namespace PimServer
                 case "set":
                     lock (this.model)
                     {
-                        this.model.Entity(Number(1)).Fields[words[2]] = string.Join(" ", words.Skip(3));
+                        this.model.Entity(Number(1)).Fields[words[2]] = Text(3);
                     }
 
                     this.EntityUpdated(Number(1), words[2]);
@@ -121,11 +119,11 @@ namespace PimServer
                     this.ForChannels(Number(1), (l, c) => l.ChannelEntityFieldSetUpdated(c, Number(1), words[2]));
                     break;
                 case "specadded":
-                    this.SetSpecificationField(Number(1), words[2], string.Join(" ", words.Skip(3)));
+                    this.SetSpecificationField(Number(1), words[2], Text(3));
                     this.ForChannels(Number(1), (l, c) => l.ChannelEntitySpecificationFieldAdded(c, Number(1), words[2]));
                     break;
                 case "specupdated":
-                    this.SetSpecificationField(Number(1), words[2], string.Join(" ", words.Skip(3)));
+                    this.SetSpecificationField(Number(1), words[2], Text(3));
                     this.ForChannels(Number(1), (l, c) => l.ChannelEntitySpecificationFieldUpdated(c, Number(1), words[2]));
                     break;
                 case "delete":
@@ -159,11 +157,11 @@ namespace PimServer
                         var value = this.model.Cvls.First(c => c.Id == words[1]).Values.First(v => v.Key == words[2]);
                         if (value.Value is JObject languages)
                         {
-                            languages[words[3]] = string.Join(" ", words.Skip(4));
+                            languages[words[3]] = Text(4);
                         }
                         else
                         {
-                            value.Value = string.Join(" ", words.Skip(3));
+                            value.Value = Text(3);
                         }
                     }
 
