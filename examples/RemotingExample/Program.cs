@@ -27,7 +27,14 @@ namespace RemotingExample
                 : RemoteManager.CreateInstance(url, args[1], args[2], args.Length > 3 ? args[3] : null);
 
             Console.WriteLine("Server status: " + manager.ServerStatus(url));
-            var user = manager.UserService.GetUserByUsername(byKey ? args[3] : args[1]);
+            var username = byKey ? args[3] : args[1];
+            var user = manager.UserService.GetUserByUsername(username);
+            if (user == null)
+            {
+                Console.Error.WriteLine($"no user {username}");
+                return 1;
+            }
+
             Console.WriteLine($"User: {user.Username} <{user.Email}>");
             Console.WriteLine("Environments: " + string.Join(", ", manager.GetEnvironmentsForEmail(url, user.Email).Keys));
             Console.WriteLine("Entity types: " + string.Join(", ", manager.ModelService.GetAllEntityTypes().Select(t => t.Id)));
