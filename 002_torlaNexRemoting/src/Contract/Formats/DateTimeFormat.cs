@@ -13,6 +13,6 @@ namespace torlaNex.Remoting.Contract.Formats
         /// <summary>
         /// Internal format for time
         /// </summary>
-        public const string InternalTimeFormat = "hh.mm.ss";
+        public const string InternalTimeFormat = "HH.mm.ss";
     }
 }
