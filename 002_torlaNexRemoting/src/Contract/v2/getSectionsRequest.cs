@@ -17,5 +17,10 @@ namespace torlaNex.Remoting.Contract.v2
     private getSectionsRequest()
     {
     }
+
+    public getSectionsRequest(int entityId)
+    {
+      this.entityId = entityId;
+    }
   }
 }
