@@ -95,6 +95,7 @@ namespace BackEnd.Tests.Remoting
                     new DtoField { FieldTypeId = "ProductActive", Data = "2", LastModified = "2024-05-01 10:30:00" },
                     new DtoField { FieldTypeId = "ProductWeight", Data = "3,5", LastModified = "2024-05-01 10:30:00" },
                     new DtoField { FieldTypeId = "ProductNumber", Data = "", LastModified = "2024-05-01 10:30:00" },
+                    new DtoField { FieldTypeId = "ProductLaunch", Data = "2024-05-01 13.05.00", LastModified = "2024-05-01 10:30:00" },
                 },
             };
 
@@ -104,6 +105,7 @@ namespace BackEnd.Tests.Remoting
             Assert.Equal(true, entity.Fields[1].Data);
             Assert.Equal(3.5, entity.Fields[2].Data);
             Assert.Equal("", entity.Fields[3].Data);
+            Assert.Equal(new DateTime(2024, 5, 1, 13, 5, 0), entity.Fields[4].Data);
             Assert.Null(DtoFactory.EntityFromDto(new DtoEntity { EntityTypeId = "Unknown" }, new List<EntityType> { type }, new List<LinkType>()));
 
             dto.Fields = new List<DtoField> { new DtoField { FieldTypeId = "ProductWeight", Data = "1,234.5", LastModified = "2024-05-01 10:30:00" } };

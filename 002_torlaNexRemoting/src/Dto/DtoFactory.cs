@@ -266,7 +266,7 @@ namespace torlaNex.Remoting.Dto
 				Index = link.Index,
 				Source = DtoFromEntity(link.Source),
 				Target = DtoFromEntity(link.Target),
-				LinkTypeId = link.LinkType.Id,
+				LinkTypeId = link.LinkType?.Id,
 				LinkEntity = DtoFromEntity(link.LinkEntity)
 			};
 		}
@@ -1353,10 +1353,10 @@ namespace torlaNex.Remoting.Dto
                     // A date that cannot be parsed throws a FormatException.
                     DateTime dateTimePart = System.DateTime.Parse(tokens[0]);
 		            TimeSpan timeSpan;
-                    // The dots are turned into colons before the match, so the pattern "hh.mm.ss"
-                    // only matches tokens whose separators are escaped to accept colons. If the
-                    // match fails, dateTimePart is kept unchanged.
-                    dateTime = tokens.Length > 1 && TimeSpan.TryParseExact(tokens[1].Replace(".", ":"), "hh.mm.ss", CultureInfo.InvariantCulture, out timeSpan) ? dateTimePart.Date.Add(timeSpan) : dateTimePart;
+                    // The dots are turned into colons before the match, so both "13.05.00" and
+                    // "13:05:00" match the pattern "hh:mm:ss". If the match fails, dateTimePart is
+                    // kept unchanged.
+                    dateTime = tokens.Length > 1 && TimeSpan.TryParseExact(tokens[1].Replace(".", ":"), @"hh\:mm\:ss", CultureInfo.InvariantCulture, out timeSpan) ? dateTimePart.Date.Add(timeSpan) : dateTimePart;
 				}
 
 				return dateTime;
