@@ -11,8 +11,7 @@ namespace torlaNex.Remoting.Dto
 	public class DtoSegmentRole
 	{
 		/// <summary>
-		/// Role and Segment may arrive null; the segment role mappers dereference both without a
-		/// check.
+		/// Role and Segment may arrive null; the segment role mappers map a null one to null.
 		/// </summary>
 		[DataMember]
 		public DtoRole Role { get; set; }

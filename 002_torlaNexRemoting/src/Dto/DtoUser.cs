@@ -220,18 +220,17 @@ namespace torlaNex.Remoting.Dto
 			if (dtoSegmentRole != null)
 			{
 				// The role is built inline here rather than through MapToRole, so it has to be
-				// kept in step with that method by hand. A null Role or Segment throws
-				// NullReferenceException.
+				// kept in step with that method by hand. A null Role or Segment maps to null.
 				return new Objects.SegmentRole
 				{
-					Role = new Objects.Role
+					Role = dtoSegmentRole.Role == null ? null : new Objects.Role
 					{
 						Id = dtoSegmentRole.Role.Id,
 						Name = dtoSegmentRole.Role.Name,
 						Description = dtoSegmentRole.Role.Description,
 						Permissions = dtoSegmentRole.Role.Permissions?.Select(p => p.MapToPermission()).ToList()
 					},
-					Segment = new Objects.Segment
+					Segment = dtoSegmentRole.Segment == null ? null : new Objects.Segment
 					{
 						Id = dtoSegmentRole.Segment.Id,
 						Name = dtoSegmentRole.Segment.Name,
@@ -252,18 +251,18 @@ namespace torlaNex.Remoting.Dto
 		{
 			if (segmentRole != null)
 			{
-				// Like MapToSegmentRole, this copies the role inline and throws when Role or
-				// Segment is null.
+				// Like MapToSegmentRole, this copies the role inline and maps a null Role or Segment
+				// to null.
 				return new DtoSegmentRole
 				{
-					Role = new DtoRole
+					Role = segmentRole.Role == null ? null : new DtoRole
 					{
 						Id = segmentRole.Role.Id,
 						Name = segmentRole.Role.Name,
 						Description = segmentRole.Role.Description,
 						Permissions = segmentRole.Role.Permissions?.Select(p => p.MapToDtoPermission()).ToList()
 					},
-					Segment = new DtoSegment
+					Segment = segmentRole.Segment == null ? null : new DtoSegment
 					{
 						Id = segmentRole.Segment.Id,
 						Name = segmentRole.Segment.Name,
