@@ -148,20 +148,16 @@ namespace torlaNex.Remoting.Json
         public static LocaleString ReadLocaleString(ref Utf8JsonReader reader)
         {
             var localeString = new LocaleString();
-            // Tracks the first EndObject seen so the second one ends the LocaleString.
-            var open = false;
+            // Depth of the opening StartObject; the EndObject at this depth ends the LocaleString.
+            var startDepth = reader.CurrentDepth;
 
             while (reader.Read())
             {
-                // The first EndObject closes a nested object; the second returns, so the reader
-                // stops on the outer closing brace.
+                // Nested EndObjects are passed over; the one matching the opening brace returns, so
+                // the reader stops on the outer closing brace.
                 if (reader.TokenType == JsonTokenType.EndObject)
                 {
-                    if (!open)
-                    {
-                        open = true;
-                    }
-                    else
+                    if (reader.CurrentDepth == startDepth)
                     {
                         return localeString;
                     }
