@@ -394,16 +394,20 @@ namespace torlaNex.Remoting.Objects
 
 			if (this.FieldType.DataType == DataType.String)
 			{
-				// Text and XML are wrapped in CDATA; a value that contains "]]>" would close the
-				// section early.
-				return "<![CDATA[" + this.Data?.ToString() + "]]>";
+				// Text and XML are wrapped in CDATA; a "]]>" in the value is split across two
+				// sections.
+				return "<![CDATA[" + this.Data?.ToString().Replace("]]>", "]]]]><![CDATA[>") + "]]>";
 			}
 			if (this.FieldType.DataType == DataType.Xml)
 			{
-				return "<![CDATA[" + this.Data?.ToString() + "]]>";
+				return "<![CDATA[" + this.Data?.ToString().Replace("]]>", "]]]]><![CDATA[>") + "]]>";
 			}
 			if (this.FieldType.DataType == DataType.LocaleString)
 			{
+				if (Utility.StringIsTorlanexExpression(this.FieldType.ExpressionSupport, this.Data as string))
+				{
+					return "<![CDATA[" + this.Data.ToString().Replace("]]>", "]]]]><![CDATA[>") + "]]>";
+				}
 				return ((LocaleString)this.Data).ToXml();
 			}
 			if (this.FieldType.DataType == DataType.DateTime)

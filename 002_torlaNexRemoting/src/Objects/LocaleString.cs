@@ -196,7 +196,7 @@ namespace torlaNex.Remoting.Objects
 
 				ret.Append("<value language=\"" + l.Name + "\">");
 				ret.Append("<![CDATA[");
-				ret.Append(this[l]);
+				ret.Append(this[l].Replace("]]>", "]]]]><![CDATA[>"));
 				ret.Append("]]>");
 				ret.Append("</value>");
 			}
