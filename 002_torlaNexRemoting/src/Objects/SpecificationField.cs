@@ -348,12 +348,12 @@ namespace torlaNex.Remoting.Objects
 
 			if (this.SpecificationFieldType.DataType == DataType.String)
 			{
-				return $"<![CDATA[{this.Data}]]>";
+				return $"<![CDATA[{this.Data.ToString().Replace("]]>", "]]]]><![CDATA[>")}]]>";
 			}
 
 			if (this.SpecificationFieldType.DataType == DataType.Xml)
 			{
-				return $"<![CDATA[{this.Data}]]>";
+				return $"<![CDATA[{this.Data.ToString().Replace("]]>", "]]]]><![CDATA[>")}]]>";
 			}
 
 			if (this.SpecificationFieldType.DataType == DataType.LocaleString)
