@@ -155,14 +155,14 @@ namespace torlaNex.Remoting.Objects
 
         public bool HasPermission(string permissionName)
         {
-            // A blank name is granted here, but the two-argument overload denies it.
+            // A blank name is denied here, as in the two-argument overload.
             if (string.IsNullOrWhiteSpace(permissionName))
             {
-                return true;
+                return false;
             }
 
-            // Unlike the overloads, this one gives administrators no bypass.
-            return this.Permissions.Exists(p => p.Name == permissionName);
+            // Like the overloads, this one lets administrators pass.
+            return this.IsAdministrator || this.Permissions.Exists(p => p.Name == permissionName);
         }
 
         public bool HasPermission(string permissionName, int? segmentId = null)
