@@ -147,7 +147,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export
         }
 
         /// <summary>
-        /// Kit relations use the target's entity id, not its record id as the product handler does.
+        /// Kit relations use the target's record id, as the product handler does.
         /// </summary>
         private ICollection<IRelationDto> CreateProductRelationDtos(DataTransferEntity product)
         {
@@ -156,7 +156,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export
             {
                 if (product.Links.TryGetValue(link, out var relationLinks))
                 {
-                    relations.AddRange(relationLinks.Select(x => new RelationDto { RelationName = link, RelatedProductRecordId = x.Entity.EntityId.ToString() }));
+                    relations.AddRange(relationLinks.Select(x => new RelationDto { RelationName = link, RelatedProductRecordId = x.Entity.EntityTypeId == _settings.ProductEntityTypeId ? (string)x.Entity.Fields[_settings.ProductRecordIdField] : (string)x.Entity.Fields[_settings.ItemRecordIdField] }));
                 }
             }
 

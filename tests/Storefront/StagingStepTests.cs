@@ -33,8 +33,8 @@ namespace BackEnd.Tests.Storefront
 
         /// <summary>
         /// A channel with two levels of nodes, a product with two items and a relation, a deleted
-        /// product, a kit with two groups, and resources on a node, a product, an item and a
-        /// deleted link.
+        /// product, a kit with two groups and a relation, and resources on a node, a product, an
+        /// item and a deleted link.
         /// </summary>
         public static List<DataTransferEntity> SampleChangeSet()
         {
@@ -73,6 +73,7 @@ namespace BackEnd.Tests.Storefront
                 To(item200, 1, Entity(901, "ProductKitLine", new Dictionary<string, object> { ["ProductKitLineGroup"] = "2" })),
                 To(item201, 2, Entity(902, "ProductKitLine", new Dictionary<string, object> { ["ProductKitLineGroup"] = "2" })),
             };
+            kit.Links["ProductRelated"] = new List<DataTransferLink> { To(Entity(103, "Product", new Dictionary<string, object> { ["ProductNumber"] = "P-103" })) };
 
             var image = Entity(500, "Resource", new Dictionary<string, object>
             {
@@ -135,6 +136,7 @@ namespace BackEnd.Tests.Storefront
             Assert.Equal(new[] { "1", "2" }, kit["ProductKitGroups"].Select(g => (string)g["GroupName"]));
             Assert.Equal(new[] { "200", "201" }, kit["ProductKitGroups"][1]["RecordIds"].Select(r => (string)r));
             Assert.Equal(new long[] { 200, 201 }, kit["ProductKitToVariationMap"]["2"].Select(r => (long)r));
+            Assert.Equal("P-103", (string)kit["Relations"].Single()["RelatedProductRecordId"]);
 
             var productMedia = StorefrontSetup.Data(folder, "m_100")["Media"];
             Assert.Equal(new[] { "http://media/500/Preview#chair.jpg", "http://media/501#manual.pdf" }, productMedia.Select(m => (string)m["Url"]));
