@@ -64,13 +64,24 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
                 {
                     // A pop clears Data instead of deleting the row, so the stored row stays
                     // available for later updates keyed by the same transfer key.
-                    foreach (var state in rawStates)
+                    var data = rawStates.Select(s => s.Data).ToList();
+                    var popped = 0;
+                    try
                     {
-                        state.Data = null;
-                        service.UpdateConnectorState(state);
+                        foreach (var state in rawStates)
+                        {
+                            state.Data = null;
+                            service.UpdateConnectorState(state);
+                            popped++;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Log(LogLevel.Error, ex.ToString());
+                        json = "[" + string.Join(",", data.Take(popped)) + "]";
                     }
 
-                    this.LogInfo("popped {0} connector state items", rawStates.Count);
+                    this.LogInfo("popped {0} connector state items", popped);
                 }
                 else
                 {
