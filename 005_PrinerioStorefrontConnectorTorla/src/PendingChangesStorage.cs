@@ -60,8 +60,14 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
                         // Keyed "channelId_transferKey", the same form Persist looks up, so later
                         // changes update this row instead of adding a new one. The Data field is
                         // cleared in memory only, so each later change overwrites the whole
-                        // payload. Two rows with the same key make Add throw.
-                        this.connectorState.Add($"{dte.ChannelId}_{dte.TransferKey}", cs);
+                        // payload. When two rows share a key, the older row is deleted and the newer kept.
+                        var key = $"{dte.ChannelId}_{dte.TransferKey}";
+                        if (this.connectorState.ContainsKey(key))
+                        {
+                            this.context.ExtensionManager.UtilityService.DeleteConnectorState(this.connectorState[key].Id);
+                        }
+
+                        this.connectorState[key] = cs;
                         cs.Data = null;
                     }
                 }

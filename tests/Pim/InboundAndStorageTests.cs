@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions;
 using torlaNex.Remoting.Extension;
 using torlaNex.Remoting.Log;
+using torlaNex.Remoting.Objects;
 using Xunit;
 
 namespace BackEnd.Tests.Pim
@@ -50,10 +51,12 @@ namespace BackEnd.Tests.Pim
             Assert.Equal("47", pim.Queued()["100"]["Children"][1]["Entity"]["Fields"]["ItemSize"].ToString());
 
             pim.Inbound("peek=false&max=4&storeid=store1");
+            var last = pim.Server.Model.ConnectorStates.Last();
+            pim.Server.Model.ConnectorStates.Add(new ConnectorState { Id = 99, ConnectorId = last.ConnectorId, Data = last.Data, Created = last.Created, Modified = last.Modified.AddSeconds(1) });
             var listener = (ChannelListener)pim.Server.Extensions.Extensions["ChannelListener"];
             new PendingChangesStorage(listener.Context, listener.Logger, listener.PendingEntityTransformer, new List<string> { "1" });
 
-            Assert.Equal(firstIds.Skip(4), pim.Server.Model.ConnectorStates.Select(s => s.Id));
+            Assert.Equal(firstIds.Skip(4).SkipLast(1).Append(99), pim.Server.Model.ConnectorStates.Select(s => s.Id));
         }
 
         [Fact]
