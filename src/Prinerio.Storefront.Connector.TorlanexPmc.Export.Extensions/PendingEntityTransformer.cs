@@ -221,7 +221,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
                     foreach (var link in linkType.Value)
                     {
                         var dataTransferEntity = ToDataTransferEntity(entity.Data.DataState.Entity);
-                        ((Dictionary<string, object>)dataTransferEntity.Fields).TryAdd("Url", url);
+                        dataTransferEntity.Fields.TryAdd("Url", url);
                         dataTransferEntity.ChannelId = channelId;
                         dataTransferEntity.IsPartial = true;
                         dataTransferEntity.TransferKey = $"{entityId}_{link.Entity.EntityId}";
@@ -256,7 +256,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
                 var stateResource = _stateEntityFactory.Create(resource);
                 var dataTransferResource = ToDataTransferEntity(stateResource);
 
-                ((Dictionary<string, object>)dataTransferResource.Fields).Add("Url", resource.MainPictureUrl);
+                dataTransferResource.Fields.Add("Url", resource.MainPictureUrl);
                 dataTransferResource.ChannelId = channelId;
 
                 var inboundLinksForResource = _channelService.GetInboundLinksForEntity(channelId, resource.Id).Where(x => x.Source.Id == entityId);

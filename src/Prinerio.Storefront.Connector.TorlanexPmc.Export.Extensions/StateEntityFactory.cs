@@ -203,7 +203,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
             return this.modelService.GetCVLValuesForCVL(cvlId, false)
                 .ToDictionary(
                     v => v.Key,
-                    v => v.Value is LocaleString valueObj ? (object)this.GetLocaleStringValues(valueObj) : v.Value);
+                    v => v.Value is LocaleString valueObj ? this.GetLocaleStringValues(valueObj) : v.Value);
         }
     }
 }

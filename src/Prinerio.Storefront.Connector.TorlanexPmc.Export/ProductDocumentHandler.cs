@@ -80,7 +80,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export
             {
                 RecordId = recordId,
                 ProductName = displayName,
-                CategoryId = parentCategories.First().ToString(),
+                CategoryId = parentCategories.First(),
                 Categories = parentCategories,
                 Variations = GetVariants(product).Select(x => CreateVariationDto(x, recordId)).ToArray(),
                 Properties = CreatePropertyDtos(product),

@@ -70,7 +70,7 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export
             {
                 RecordId = unqiueId,
                 ProductKitName = displayName,
-                CategoryId = parentCategories.First().ToString(),
+                CategoryId = parentCategories.First(),
                 Categories = parentCategories,
                 ProductKitGroups = productKitGroups,
                 Properties = CreatePropertyDtos(productKit),

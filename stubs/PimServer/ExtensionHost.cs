@@ -130,7 +130,7 @@ namespace PimServer
                     this.Delete(Number(1));
                     break;
                 case "link":
-                    this.Link(words[1], Number(2), Number(3), words.Length > 4 ? Number(4) : (int?)null);
+                    this.Link(words[1], Number(2), Number(3), words.Length > 4 ? Number(4) : null);
                     break;
                 case "updatelink":
                     var updated = this.model.Links.First(l => l.Id == Number(1));

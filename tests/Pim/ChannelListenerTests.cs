@@ -57,7 +57,7 @@ namespace BackEnd.Tests.Pim
 
             pim.Command("set 200 ItemSize 46");
             Assert.Equal(new[] { "100" }, pim.Queued().Keys);
-            Assert.Equal("46", (string)pim.Queued()["100"]["Children"][0]["Entity"]["Fields"]["ItemSize"].ToString());
+            Assert.Equal("46", pim.Queued()["100"]["Children"][0]["Entity"]["Fields"]["ItemSize"].ToString());
             pim.Inbound("peek=false&storeid=store1");
 
             pim.Command("set 12 ChannelNodeName {\"stringMap\":{\"en\":\"Desks\"}}");
