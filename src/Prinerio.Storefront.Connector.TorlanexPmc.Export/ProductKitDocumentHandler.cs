@@ -65,10 +65,10 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export
 
             // A missing unique id field throws here on the indexer before the later ContainsKey
             // check is ever reached.
-            var unqiueId = productKit.Fields[_settings.ProductKitUniqueIdEntityTypeId] as string;
+            var uniqueId = productKit.Fields[_settings.ProductKitUniqueIdEntityTypeId] as string;
             return new ProductKitDto
             {
-                RecordId = unqiueId,
+                RecordId = uniqueId,
                 ProductKitName = displayName,
                 CategoryId = parentCategories.First(),
                 Categories = parentCategories,

@@ -320,9 +320,9 @@ namespace torlaNex.Remoting.Objects
 		private bool CheckIfDoubleHasBeenModified(object persistedValue)
 		{
 			var newDouble = (Double)this.Data;
-			var persitedDouble = (Double)persistedValue;
+			var persistedDouble = (Double)persistedValue;
 
-			bool modified = !(newDouble == persitedDouble);
+			bool modified = !(newDouble == persistedDouble);
 
 			return modified;
 		}
@@ -330,9 +330,9 @@ namespace torlaNex.Remoting.Objects
 		private bool CheckIfintegerHasBeenModified(object persistedValue)
 		{
 			var newInt = (Int32)this.Data;
-			var persitedInt = (Int32)persistedValue;
+			var persistedInt = (Int32)persistedValue;
 
-			bool modified = !(newInt == persitedInt);
+			bool modified = !(newInt == persistedInt);
 
 			return modified;
 		}
@@ -378,9 +378,9 @@ namespace torlaNex.Remoting.Objects
 			// The new value is converted, so a string or long id works, but the persisted value
 			// has to already be a boxed Int32.
 			var newInt = Convert.ToInt32(this.Data);
-			var persitedInt = (Int32)persistedValue;
+			var persistedInt = (Int32)persistedValue;
 
-			bool modified = !(newInt == persitedInt);
+			bool modified = !(newInt == persistedInt);
 
 			return modified;
 		}
