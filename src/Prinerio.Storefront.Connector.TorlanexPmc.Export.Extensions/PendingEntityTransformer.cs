@@ -60,9 +60,9 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
                         yield return dataTransferEntity;
                     }
 
-                    // Item changes not triggered by a link event stop after the first channel, so
-                    // later channels get no product records and no resources from this change.
-                    if (!pendingEntityChange.Data.IsTriggeredFromLinkEvent) break;
+                    // Item changes not triggered by a link event send no resources; the next
+                    // channel still gets its product records.
+                    if (!pendingEntityChange.Data.IsTriggeredFromLinkEvent) continue;
                     foreach (var resource in GetAllResourcesForEntity(channel, id))
                     {
                         yield return resource;
@@ -82,8 +82,8 @@ namespace Prinerio.Storefront.Connector.TorlanexPmc.Export.Extensions
 
                     yield return dataTransferProduct;
                     // Only full publishes and link events go on to send resources; an ordinary
-                    // product update ends after the first channel.
-                    if (!_fullPublish && !pendingEntityChange.Data.IsTriggeredFromLinkEvent) break;
+                    // product update goes on with the next channel.
+                    if (!_fullPublish && !pendingEntityChange.Data.IsTriggeredFromLinkEvent) continue;
                     foreach (var resource in GetAllResourcesForEntity(channel, id))
                     {
                         yield return resource;
